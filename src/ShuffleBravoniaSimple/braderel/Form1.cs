@@ -204,7 +204,7 @@ namespace braderel
 		{
 			string vSt_text;
 			// 設定ファイルより設定を取得
-			StreamReader rd_file = new StreamReader(c_setFile, Encoding.Default);
+			StreamReader rd_file = new StreamReader(c_setFile, Encoding.GetEncoding("shift_jis"));
 			while ((vSt_text = rd_file.ReadLine()) != null) {
 				// 空レコード＆コメント以外は処理を行う
 				if (vSt_text.Trim().Length > 0 && vSt_text.Substring(0, 1) != "#") {
@@ -441,7 +441,7 @@ namespace braderel
 			memberArea.Text = "";
 			kessekiArea.Text = "";
 			// メンバーファイルよりメンバーを取得
-			StreamReader rd_file = new StreamReader(c_memFile, Encoding.Default);
+			StreamReader rd_file = new StreamReader(c_memFile, Encoding.GetEncoding("shift_jis"));
 			while ((vSt_text = rd_file.ReadLine()) != null) {
 				// 空レコード以外は処理を行う
 				if (vSt_text.Trim().Length > 0) {
@@ -503,7 +503,7 @@ namespace braderel
 				    vExtensionStr.Equals("PNG", StringComparison.CurrentCultureIgnoreCase) ||
 				    vExtensionStr.Equals("GIF", StringComparison.CurrentCultureIgnoreCase) ||
 				    vExtensionStr.Equals("JPEG", StringComparison.CurrentCultureIgnoreCase)) {
-					gv_syutujoImgList.Items.Add(aStr);
+					gv_syutujoImgList.Items.Add(Path.GetFullPath(aStr));   // GDI+ (Image.FromFile) へは "\" を解決したパス
 					ii++;
 				}
 			}
@@ -543,7 +543,7 @@ namespace braderel
 				    vExtensionStr.Equals("PNG", StringComparison.CurrentCultureIgnoreCase) ||
 				    vExtensionStr.Equals("GIF", StringComparison.CurrentCultureIgnoreCase) ||
 				    vExtensionStr.Equals("JPEG", StringComparison.CurrentCultureIgnoreCase)) {
-					gv_kumiImgList.Items.Add(aStr);
+					gv_kumiImgList.Items.Add(Path.GetFullPath(aStr));   // GDI+ (Image.FromFile) へは "\" を解決したパス
 					ii++;
 				}
 			}
@@ -1014,7 +1014,6 @@ namespace braderel
 			                       font_under.Checked, ref autoFont);
 			tab_mem_title.Font = autoFont;
 			tab_kumi_title.Font = autoFont;
-			autoFont.Dispose();
 		}
 
 		void font_color_black_CheckedChanged(object sender, EventArgs e)
@@ -1657,7 +1656,7 @@ namespace braderel
 				c.DrawToBitmap(bmp, new Rectangle(0, 0, pixX, pixY));
 
 				//画像としてコントロールの姿を保存
-				bmp.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+				bmp.Save(Path.GetFullPath(file), System.Drawing.Imaging.ImageFormat.Jpeg);   // GDI+ へは "\" を解決したパス
 			} finally {
 				if (bmp != null) bmp.Dispose();
 			}
@@ -2214,15 +2213,16 @@ namespace braderel
 			m_msgSToK = null;
 			
 			// KakusaToShuffle用Server
-			servChannel = new IpcServerChannel("pairon_kakusaToShuffle");
-			ChannelServices.RegisterChannel(servChannel, true);
+			// (チャネル名は Windows の既定 "ipc server"。mono ではクライアントと同じ "unix" になり、二つ目が登録できないため明示)
+			servChannel = new IpcServerChannel("ipc server", "pairon_kakusaToShuffle");
+			ChannelServices.RegisterChannel(servChannel, Environment.OSVersion.Platform == PlatformID.Win32NT);
 			m_msgKToS = new RemoteTranceObject.ClassFileInfo();
 			m_msgKToS.OnTrance += new RemoteTranceObject.ClassFileInfo.CallEventHandler(m_msg_OnKakusa);
 			RemotingServices.Marshal(m_msgKToS, "message", typeof(RemoteTranceObject.ClassFileInfo));
 			
 			// ShuffleToKakusa用Client
 			clientChannel = new IpcClientChannel();
-			ChannelServices.RegisterChannel(clientChannel, true);
+			ChannelServices.RegisterChannel(clientChannel, Environment.OSVersion.Platform == PlatformID.Win32NT);
 			m_msgSToK = (RemoteTranceObject.ClassFileInfo) Activator.GetObject(typeof(RemoteTranceObject.ClassFileInfo), "ipc://pairon_ShuffleToKakusa/message");
 		}		
 		#endregion

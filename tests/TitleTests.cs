@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace braderel.Tests
+{
+    /// <summary>J10: table labels; J11: the title; J12: the tab backgrounds.</summary>
+    [Collection("app")]
+    public class TitleTests
+    {
+        readonly App app;
+        public TitleTests(App app) { this.app = app; }
+
+        string[] Headers(int n)
+        {
+            return app.Get(() => Enumerable.Range(1, n).Select(i => app.Ctl<ListView>("listView" + i).Columns[0].Text).ToArray());
+        }
+
+        [Fact]
+        public void Labels_NumberedOrOwn_SetTheTableHeaders()
+        {
+            app.Do(() => app.Ctl<RadioButton>("radio_renban_ON").Checked = true);
+            app.Do(() => app.Ctl<TextBox>("text_ren_st").Text = "5");
+            app.Type("text_ren_nm", "番");
+            app.Click("button3");
+            Assert.Equal(new[] { "5 番", "6 番" }, Headers(2));
+            Assert.Equal("29 番", Headers(25)[24]);
+
+            app.Type("text_dokuji", "東,南,西");
+            app.Do(() => app.Ctl<RadioButton>("radio_dokuji_ON").Checked = true);
+            Assert.Equal(new[] { "東", "南", "西" }, Headers(3));
+            app.Do(() => app.Ctl<RadioButton>("radio_renban_ON").Checked = true);
+            Assert.Equal("5 番", Headers(1)[0]);
+        }
+
+        [Fact]
+        public void Labels_NonNumericStart_GivesAMessage()
+        {
+            var ar = app.Begin(() => app.Ctl<TextBox>("text_ren_st").Text = "x");
+            app.Answer("開始番号に数値以外", "OK");
+            app.Done(ar);
+            app.Do(() => app.Ctl<TextBox>("text_ren_st").Text = "1");
+        }
+
+        [Fact]
+        public void TableClear_EmptiesTheTables()
+        {
+            app.Members(10, 0);
+            app.Roulette(false);
+            app.Click("button4");
+            Assert.NotEqual("", app.Tables(1)[0][0]);
+            app.Click("button5");
+            Assert.All(app.Tables(25).SelectMany(r => r), s => Assert.Equal("", s));
+        }
+
+        Label Title(string name) { return app.Ctl<Label>(name); }
+
+        [Fact]
+        public void Title_BothTabsFollowTheTextStyleAndColour()
+        {
+            app.Type("title_edit", "春の大会");
+            Assert.Equal("春の大会", app.Get(() => Title("tab_mem_title").Text));
+            Assert.Equal("春の大会", app.Get(() => Title("tab_kumi_title").Text));
+            float shortSize = app.Get(() => Title("tab_kumi_title").Font.Size);
+            app.Type("title_edit", new string('長', 30));
+            Assert.True(app.Get(() => Title("tab_kumi_title").Font.Size) < shortSize, "the font shrinks to fit");
+
+            app.Do(() =>
+            {
+                app.Ctl<ComboBox>("font_type").SelectedIndex = 1;
+                app.Ctl<CheckBox>("font_bold").Checked = true;
+                app.Ctl<CheckBox>("font_under").Checked = true;
+                app.Ctl<RadioButton>("font_color_red").Checked = true;
+                app.Ctl<CheckBox>("checkBox4").Checked = true;
+            });
+            foreach (string t in new[] { "tab_mem_title", "tab_kumi_title" })
+            {
+                Assert.Equal(FontStyle.Italic | FontStyle.Bold | FontStyle.Underline, app.Get(() => Title(t).Font.Style));
+                Assert.Equal(Color.Red, app.Get(() => Title(t).ForeColor));
+                Assert.Equal(Color.Transparent, app.Get(() => Title(t).BackColor));
+            }
+            app.Do(() => app.Ctl<CheckBox>("checkBox4").Checked = false);
+            Assert.Equal(Color.Cornsilk, app.Get(() => Title("tab_kumi_title").BackColor));
+
+            app.Do(() => { app.Ctl<CheckBox>("checkBox3").Checked = false; app.form.mainpaneltab.SelectTab(0); });
+            Assert.False(app.Get(() => Title("tab_mem_title").Visible));
+            app.Do(() => app.Ctl<CheckBox>("checkBox3").Checked = true);
+            Assert.True(app.Get(() => Title("tab_mem_title").Visible));
+        }
+
+        [Fact]
+        public void Title_DroppedImageBecomesTheTitleUntilReset()
+        {
+            string png = Path.Combine(app.dir, "title.png");
+            using (var bmp = new Bitmap(200, 40)) bmp.Save(png);
+            var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { png }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            app.Call("tab_kumi_title_DragEnter", app.Ctl<Label>("tab_kumi_title"), drop);
+            Assert.Equal(DragDropEffects.All, drop.Effect);
+            app.Call("tab_kumi_title_DragDrop", app.Ctl<Label>("tab_kumi_title"), drop);
+            foreach (string t in new[] { "tab_mem_title", "tab_kumi_title" })
+            {
+                Assert.NotNull(app.Get(() => Title(t).Image));
+                Assert.Equal(200, app.Get(() => Title(t).Width));
+            }
+
+            app.Click("button9");
+            Assert.Null(app.Get(() => Title("tab_mem_title").Image));
+            Assert.Equal(674, app.Get(() => Title("tab_kumi_title").Width));
+        }
+
+        [Fact]
+        public void Backgrounds_ShowFadedAndRotateEvery30Seconds()
+        {
+            foreach (string tab in new[] { "tab_syutujo_page", "tab_kumi_page" })
+            {
+                var bmp = (Bitmap)app.Get(() => app.Ctl<TabPage>(tab).BackgroundImage);
+                Assert.InRange(bmp.GetPixel(5, 5).A, 90, 115);
+            }
+            var timer = (Timer)app.Field("mainImgTimer");
+            Assert.True(app.Get(() => timer.Enabled));
+            Assert.Equal(30000, timer.Interval);
+            int now = (int)app.Field("si_kumiImgNow");
+            app.Call("chgKumiTabImg", null, EventArgs.Empty);
+            Assert.Equal((now + 1) % 2, (int)app.Field("si_kumiImgNow"));
+        }
+    }
+}
