@@ -55,7 +55,18 @@ namespace braderel.Tests
             DrawUntilViewer();
 
             string img = Directory.GetFiles(d, "おっぱい_*.jpg").Single();
-            using (var bmp = new System.Drawing.Bitmap(img)) Assert.True(bmp.Width > 600);
+            using (var bmp = new System.Drawing.Bitmap(img))
+            {
+                // the tables are in it (listView1 is pink)
+                int pink = 0;
+                for (int x = 0; x < bmp.Width; x += 2)
+                    for (int y = 0; y < bmp.Height; y += 2)
+                    {
+                        var px = bmp.GetPixel(x, y);
+                        if (px.R > 240 && Math.Abs(px.G - 192) < 12 && Math.Abs(px.B - 192) < 12) pink++;
+                    }
+                Assert.True(pink > 200, "pink pixels: " + pink);
+            }
             Assert.Empty(Directory.GetFiles(d, "ちっぱい_*.csv"));
             AssertSeated(10, 3);
             Assert.True(app.Get(() => app.Ctl<Button>("button4").Enabled && app.Ctl<TabPage>("tab_setting_page").Enabled));

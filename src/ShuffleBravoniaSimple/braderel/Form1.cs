@@ -1653,7 +1653,11 @@ namespace braderel
 			bmp = new Bitmap(pixX, pixY);
 			try {
 				//Bitmapとして保存するようにDrawToBitmapメソッドを使用
-				c.DrawToBitmap(bmp, new Rectangle(0, 0, pixX, pixY));
+				if (Type.GetType("Mono.Runtime") == null) {
+					c.DrawToBitmap(bmp, new Rectangle(0, 0, pixX, pixY));
+				} else { // mono の DrawToBitmap は子コントロール (卓) を描かないため、表示中の画面から写す
+					using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, bmp.Size);
+				}
 
 				//画像としてコントロールの姿を保存
 				bmp.Save(Path.GetFullPath(file), System.Drawing.Imaging.ImageFormat.Jpeg);   // GDI+ へは "\" を解決したパス

@@ -18,6 +18,7 @@ namespace braderel
 			
 			// ファイルをロックしないよう、読み込んだ内容から表示する
 			pictureBox1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(v_file)));
+			ClientSize = new Size(pictureBox1.Image.Width, pictureBox1.Image.Height + button1.Height);
 			Text = "抽選結果 " + iniFile.getLastStr(v_file, "\\");
 			// メイン画面の組み合わせ表の位置に出す
 			Location = new Point(v_x + 169, v_y + 12);
