@@ -173,6 +173,26 @@ namespace braderel.Tests
             foreach (Form d in Dialogs()) Do(() => d.Close());
         }
 
+        //==== the screen ====
+        /// <summary>What the screen shows of a control's client area (under mono a property can be right while nothing is drawn).</summary>
+        public Bitmap Shot(Control c)
+        {
+            Rectangle r = Get(() => c.RectangleToScreen(c.ClientRectangle));
+            var bmp = new Bitmap(r.Width, r.Height);
+            using (var g = Graphics.FromImage(bmp)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+            return bmp;
+        }
+
+        /// <summary>The pixels of a part of an image that match.</summary>
+        public static int Count(Bitmap b, Rectangle r, Func<Color, bool> match)
+        {
+            int n = 0;
+            for (int x = r.Left; x < Math.Min(r.Right, b.Width); x++)
+                for (int y = r.Top; y < Math.Min(r.Bottom, b.Height); y++)
+                    if (match(b.GetPixel(x, y))) n++;
+            return n;
+        }
+
         //==== tables ====
         /// <summary>The names in the rows of the first n tables (listView1..).</summary>
         public string[][] Tables(int n)

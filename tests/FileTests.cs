@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -88,16 +89,20 @@ namespace braderel.Tests
         [Fact]
         public void Members_WrittenThenReadBack()
         {
-            app.Type("memberArea", "山田\n川口");
+            app.Members(5, 0);
             app.Type("kessekiArea", "森");
             app.Click("button2");
-            Assert.Equal("[出場者]\n山田\n川口\n\n[欠席者]\n森\n\n", File.ReadAllText(MemberFile, sjis).Replace("\r", ""));
+            Assert.Equal("[出場者]\nm1\nm2\nm3\nm4\nm5\n\n[欠席者]\n森\n\n", File.ReadAllText(MemberFile, sjis).Replace("\r", ""));
 
+            // typed first: the grid, the counts and the draw follow the members read, as at start
             app.Type("memberArea", "");
             app.Type("kessekiArea", "");
             app.Click("button1");
-            Assert.Equal(new[] { "山田", "川口", "" }, app.Get(() => app.Ctl<RichTextBox>("memberArea").Lines));
+            Assert.Equal(new[] { "m1", "m2", "m3", "m4", "m5", "" }, app.Get(() => app.Ctl<RichTextBox>("memberArea").Lines));
             Assert.Equal(new[] { "森", "" }, app.Get(() => app.Ctl<RichTextBox>("kessekiArea").Lines));
+            Assert.Equal(2, app.Get(() => app.Ctl<ListView>("listView26").Items.Count));
+            Assert.Equal(new[] { "5", "1", "0", "1" }, app.Get(() => new[] { "textNinzu", "text4nin", "text3nin", "textAmari" }.Select(n => app.Ctl<TextBox>(n).Text).ToArray()));
+            Assert.True(app.Get(() => app.Ctl<Button>("button4").Enabled));
         }
 
         [Fact]

@@ -108,6 +108,8 @@ namespace braderel.Tests
                 .Select(f => { try { return File.ReadAllText(f); } catch (IOException) { return ""; } catch (UnauthorizedAccessException) { return ""; } })
                 .FirstOrDefault(c => c.Contains("胸囲の格差.exe"));
             App.Until(() => started() != null, 20, "胸囲の格差 started");
+            System.Threading.Thread.Sleep(3000);
+            Assert.True(started() != null, "胸囲の格差 still running, waiting for results");
             foreach (string d in Directory.GetDirectories("/proc"))
             {
                 try { if (File.ReadAllText(d + "/cmdline").Contains("胸囲の格差.exe")) Process.GetProcessById(int.Parse(Path.GetFileName(d))).Kill(); }

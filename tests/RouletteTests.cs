@@ -40,6 +40,21 @@ namespace braderel.Tests
             return sec;
         }
 
+        /// <summary>Whether the screen shows the image (nine tenths of a sample of its pixels).</summary>
+        static bool Shows(System.Drawing.Bitmap shown, System.Drawing.Bitmap image)
+        {
+            int same = 0, all = 0;
+            using (shown)
+                for (int x = 0; x < image.Width; x += 4)
+                    for (int y = 0; y < image.Height; y += 4, all++)
+                    {
+                        if (x >= shown.Width || y >= shown.Height) continue;
+                        System.Drawing.Color a = shown.GetPixel(x, y), b = image.GetPixel(x, y);
+                        if (Math.Abs(a.R - b.R) + Math.Abs(a.G - b.G) + Math.Abs(a.B - b.B) < 60) same++;
+                    }
+            return same > all * 9 / 10;
+        }
+
         void AssertSeated(int members, int tables)
         {
             string[] seated = app.Tables(tables).SelectMany(r => r).Where(s => s != "").ToArray();
@@ -142,6 +157,8 @@ namespace braderel.Tests
             Form viewer = app.Dialog("抽選結果");
             string img = Directory.GetFiles(d, "おっぱい_*.jpg").Single();
             Assert.Contains(Path.GetFileName(img), app.Says(viewer));
+            using (var saved = new System.Drawing.Bitmap(img))
+                App.Until(() => Shows(app.Shot(app.Get(() => viewer.Controls.OfType<PictureBox>().First())), saved), 10, "the viewer showing the saved image");
             app.Do(() => viewer.Close());
             app.Done(ar);
         }

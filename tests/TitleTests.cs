@@ -22,11 +22,17 @@ namespace braderel.Tests
         [Fact]
         public void Labels_NumberedOrOwn_SetTheTableHeaders()
         {
+            app.Members(10, 0);
+            app.Do(() => app.form.mainpaneltab.SelectTab(1));   // the tables seen once before the change
             app.Do(() => app.Ctl<RadioButton>("radio_renban_ON").Checked = true);
             app.Do(() => app.Ctl<TextBox>("text_ren_st").Text = "5");
             app.Type("text_ren_nm", "番");
             app.Click("button3");
             Assert.Equal(new[] { "5 番", "6 番" }, Headers(2));
+            // drawn on screen: the label's dark text in the header strip of table 1
+            app.Do(() => app.form.mainpaneltab.SelectTab(1));
+            App.Until(() => { using (Bitmap b = app.Shot(app.Get(() => app.Ctl<ListView>("listView1")))) return App.Count(b, new Rectangle(2, 2, 100, 12), c => c.R + c.G + c.B < 250) > 5; },
+                      5, "the label drawn over table 1");
             Assert.Equal("29 番", Headers(25)[24]);
 
             app.Type("text_dokuji", "東,南,西");
@@ -76,8 +82,11 @@ namespace braderel.Tests
                 app.Ctl<RadioButton>("font_color_red").Checked = true;
                 app.Ctl<CheckBox>("checkBox4").Checked = true;
             });
+            app.Type("title_edit", "MahjongChampionship MahjongChampionship");
             foreach (string t in new[] { "tab_mem_title", "tab_kumi_title" })
             {
+                Assert.True(app.Get(() => TextRenderer.MeasureText(Title(t).Text, Title(t).Font, new Size(5000, 5000), TextFormatFlags.NoPadding | TextFormatFlags.SingleLine).Width <= Title(t).Width),
+                            "a long title shrunk to fit in one line");
                 Assert.Equal(FontStyle.Italic | FontStyle.Bold | FontStyle.Underline, app.Get(() => Title(t).Font.Style));
                 Assert.Equal(Color.Red, app.Get(() => Title(t).ForeColor));
                 Assert.Equal(Color.Transparent, app.Get(() => Title(t).BackColor));
@@ -94,16 +103,24 @@ namespace braderel.Tests
         [Fact]
         public void Title_DroppedImageBecomesTheTitleUntilReset()
         {
-            string png = Path.Combine(app.dir, "title.png");
-            using (var bmp = new Bitmap(200, 40)) bmp.Save(png);
-            var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { png }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            string jpg = Path.Combine(app.dir, "title.jpg");   // a JPEG: 24-bit
+            using (var bmp = new Bitmap(200, 40))
+            {
+                using (var g = Graphics.FromImage(bmp)) g.Clear(Color.Magenta);
+                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { jpg }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
             app.Call("tab_kumi_title_DragEnter", app.Ctl<Label>("tab_kumi_title"), drop);
             Assert.Equal(DragDropEffects.All, drop.Effect);
             app.Call("tab_kumi_title_DragDrop", app.Ctl<Label>("tab_kumi_title"), drop);
-            foreach (string t in new[] { "tab_mem_title", "tab_kumi_title" })
+            app.Do(() => app.Ctl<CheckBox>("checkBox3").Checked = true);
+            for (int tab = 0; tab < 2; tab++)
             {
-                Assert.NotNull(app.Get(() => Title(t).Image));
+                string t = new[] { "tab_mem_title", "tab_kumi_title" }[tab];
                 Assert.Equal(200, app.Get(() => Title(t).Width));
+                app.Do(() => app.form.mainpaneltab.SelectTab(tab));
+                App.Until(() => { using (Bitmap b = app.Shot(app.Get(() => Title(t)))) return App.Count(b, new Rectangle(0, 0, 200, 40), c => c.R > 200 && c.G < 60 && c.B > 200) > 4000; },
+                          5, "the image shown as the title " + t);
             }
 
             app.Click("button9");

@@ -428,6 +428,19 @@ namespace braderel
 			lv.View = View.Details;
 			lv.GridLines = true;
 		}
+		
+		void mainpaneltab_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// mono は隠れたタブで変えたリストビューの見出しを描かないため、表示したときに表示形式を掛け直す
+			if (Type.GetType("Mono.Runtime") == null) return;
+			foreach (Control c in mainpaneltab.SelectedTab.Controls) {
+				ListView lv = c as ListView;
+				if (lv != null && lv.View == View.Details) {
+					lv.View = View.List;
+					lv.View = View.Details;
+				}
+			}
+		}
 		#endregion
 		
 		#region " メンバーファイル読み込み処理 "
@@ -930,6 +943,9 @@ namespace braderel
 		void button1_Click(object sender, EventArgs e)
 		{
 			ReadMemberFile();
+			// 入力されたときと同じく、出場者リスト・卓数・抽選開始ボタンを読み込んだメンバーに合わせる
+			memberArea.Modified = true;
+			memberArea_TextChanged(null, null);
 		}
 		
 		void button2_Click(object sender, EventArgs e)
@@ -1230,7 +1246,7 @@ namespace braderel
 					return;
 				}
 				try {
-					System.Diagnostics.Process.Start(filenm);
+					System.Diagnostics.Process.Start(Path.GetFullPath(filenm));   // "\" を解決したパス (mono は "/" の後ろだけを名前とし、フォルダーを取り違える)
 				}
 				catch (Exception)
 				{
@@ -1865,7 +1881,7 @@ namespace braderel
 				if (h != 60) {
 					gap_h = (60 - h) / 2;
 				}
-				tab_mem_title.Image = System.Drawing.Image.FromFile(wStr);
+				tab_mem_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
 				tab_mem_title.Left = 6 + gap_w;
 				tab_mem_title.Top = 9 + gap_h;
 				tab_mem_title.Width = w;
@@ -1873,7 +1889,7 @@ namespace braderel
 				tab_mem_title.BorderStyle = BorderStyle.None;
 				tab_mem_title.BackColor = System.Drawing.Color.Transparent;
 				
-				tab_kumi_title.Image = System.Drawing.Image.FromFile(wStr);
+				tab_kumi_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
 				tab_kumi_title.Left = 6 + gap_w;
 				tab_kumi_title.Top = 9 + gap_h;
 				tab_kumi_title.Width = w;
@@ -1917,7 +1933,7 @@ namespace braderel
 				if (h != 60) {
 					gap_h = (60 - h) / 2;
 				}
-				tab_mem_title.Image = System.Drawing.Image.FromFile(wStr);
+				tab_mem_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
 				tab_mem_title.Left = 6 + gap_w;
 				tab_mem_title.Top = 9 + gap_h;
 				tab_mem_title.Width = w;
@@ -1925,7 +1941,7 @@ namespace braderel
 				tab_mem_title.BorderStyle = BorderStyle.None;
 				tab_mem_title.BackColor = System.Drawing.Color.Transparent;
 				
-				tab_kumi_title.Image = System.Drawing.Image.FromFile(wStr);
+				tab_kumi_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
 				tab_kumi_title.Left = 6 + gap_w;
 				tab_kumi_title.Top = 9 + gap_h;
 				tab_kumi_title.Width = w;
@@ -2568,6 +2584,7 @@ namespace braderel
 			this.mainpaneltab.SelectedIndex = 0;
 			this.mainpaneltab.Size = new System.Drawing.Size(698, 616);
 			this.mainpaneltab.TabIndex = 1;
+			this.mainpaneltab.SelectedIndexChanged += new System.EventHandler(this.mainpaneltab_SelectedIndexChanged);
 			// tab_syutujo_page
 			this.tab_syutujo_page.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
 			this.tab_syutujo_page.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;

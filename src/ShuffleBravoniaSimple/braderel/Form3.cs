@@ -17,7 +17,10 @@ namespace braderel
 			InitializeComponent();
 			
 			// ファイルをロックしないよう、読み込んだ内容から表示する
-			pictureBox1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(v_file)));
+			// (mono (libgdiplus) は 24bit 画像を描かないため、32bit の写しを表示する)
+			using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(v_file)))) {
+				pictureBox1.Image = new Bitmap(img);
+			}
 			ClientSize = new Size(pictureBox1.Image.Width, pictureBox1.Image.Height + button1.Height);
 			Text = "抽選結果 " + iniFile.getLastStr(v_file, "\\");
 			// メイン画面の組み合わせ表の位置に出す

@@ -89,7 +89,7 @@ namespace braderel
             System.Windows.Forms.TextRenderer.DrawText(g, str, fnt, new System.Drawing.Point(0, 0), System.Drawing.Color.Black, System.Windows.Forms.TextFormatFlags.NoPadding);
 
             //なぜか外で描くとサイズ取れないので、下のように更に指定。（原点、取得サイズ最大、余白）
-            System.Drawing.Size sz = System.Windows.Forms.TextRenderer.MeasureText(g, str, fnt, new System.Drawing.Size(1000, 1000), System.Windows.Forms.TextFormatFlags.NoPadding);
+            System.Drawing.Size sz = System.Windows.Forms.TextRenderer.MeasureText(g, str, fnt, new System.Drawing.Size(1000, 1000), System.Windows.Forms.TextFormatFlags.NoPadding | System.Windows.Forms.TextFormatFlags.SingleLine);
 
             //後始末
             g.Dispose();
