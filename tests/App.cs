@@ -18,7 +18,7 @@ namespace braderel.Tests
 
     /// <summary>
     /// The program started as Main starts it, on its own UI thread, in a data folder of its own:
-    /// the shipped ini and member file, two 1-second tracks and a 1-second video in 抽選,
+    /// the shipped ini and member file, two 1-second tracks and two 1-second videos in 抽選,
     /// one image in 背景画像/出場者TAB and two in 背景画像/組み合わせTAB.
     /// </summary>
     public class App : IDisposable
@@ -42,6 +42,7 @@ namespace braderel.Tests
             Ffmpeg("-f lavfi -i sine=d=1 a.wav");
             Ffmpeg("-f lavfi -i sine=f=880:d=1 b.wav");
             Ffmpeg("-f lavfi -i color=c=blue:s=64x48:d=1 -pix_fmt yuv420p c.mp4");
+            Ffmpeg("-f lavfi -i color=c=red:s=64x48:d=1 -pix_fmt yuv420p d.mp4");
             Picture("出場者TAB/one.png", Color.Red);
             Picture("組み合わせTAB/two.png", Color.Green);
             Picture("組み合わせTAB/three.jpg", Color.Blue);

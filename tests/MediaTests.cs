@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -95,6 +96,17 @@ namespace braderel.Tests
             app.Click("button11");
             Assert.NotNull(Video());
             App.Until(() => Video() == null, 15, "the video closing at its end");
+
+            // the last video of the box deleted from 抽選 since the start: taken out of the list and the box, the other one plays
+            string gone = app.Get(() => app.form.kumiList_dou.Items[1].SubItems[1].Text);
+            string other = app.Get(() => app.form.kumiList_dou.Items[0].SubItems[1].Text);
+            File.Delete(gone);
+            app.Do(() => app.form.douga_combo.SelectedIndex = 1);
+            app.Click("button11");
+            Assert.Equal(other, app.Get(() => ((AxWMPLib.AxWindowsMediaPlayer)Video().Controls.Find("axWMP", true)[0]).URL));
+            Assert.Equal(new[] { Path.GetFileName(other) }, app.Get(() => app.form.douga_combo.Items.Cast<string>().ToArray()));
+            Assert.Equal(1, app.Get(() => app.form.kumiList_dou.Items.Count));
+            App.Until(() => Video() == null, 15, "the other video closing at its end");
         }
     }
 }

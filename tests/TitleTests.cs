@@ -38,6 +38,9 @@ namespace braderel.Tests
             app.Type("text_dokuji", "東,南,西");
             app.Do(() => app.Ctl<RadioButton>("radio_dokuji_ON").Checked = true);
             Assert.Equal(new[] { "東", "南", "西" }, Headers(3));
+            app.Type("text_dokuji", string.Join(",", Enumerable.Range(1, 26).Select(i => "L" + i)));   // one more label than tables
+            app.Click("button3");
+            Assert.Equal("L25", Headers(25)[24]);
             app.Do(() => app.Ctl<RadioButton>("radio_renban_ON").Checked = true);
             Assert.Equal("5 番", Headers(1)[0]);
         }

@@ -386,6 +386,7 @@ namespace braderel
 			cnt = 0;
 			foreach (string vStr in iniFile.p_lavel_origin.Split(','))
 			{
+				if (cnt >= strArr.Length) break;   // 26番目からのラベルは使う卓が無い
 				strArr[cnt] = vStr;
 				cnt++;
 			}
@@ -1832,10 +1833,13 @@ namespace braderel
 			iAtt.SetColorMatrix(cMatrix);
 			wGH.DrawImage(img, new Rectangle(0, 0, img.Width, img.Height), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, iAtt);
 			wGH.Dispose();
+			iAtt.Dispose();
 			
-			// タブに新Imageを表示
+			// タブに新Imageを表示 (前のImageは破棄)
+			Image oldImg = tp.BackgroundImage;
 			tp.BackgroundImage = null;
 			tp.BackgroundImage = rImg;
+			if (oldImg != null) oldImg.Dispose();
 			tp.Refresh();
 		}
 		
@@ -1865,8 +1869,9 @@ namespace braderel
 				int w, h;
 				int gap_w, gap_h;
 				
-				w = System.Drawing.Image.FromFile(wStr).Size.Width;
-				h = System.Drawing.Image.FromFile(wStr).Size.Height;
+				Image srcImg = System.Drawing.Image.FromFile(wStr);
+				w = srcImg.Size.Width;
+				h = srcImg.Size.Height;
 				if (w > 674) {
 					w = 674;
 				}
@@ -1881,7 +1886,7 @@ namespace braderel
 				if (h != 60) {
 					gap_h = (60 - h) / 2;
 				}
-				tab_mem_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
+				tab_mem_title.Image = new Bitmap(srcImg);   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
 				tab_mem_title.Left = 6 + gap_w;
 				tab_mem_title.Top = 9 + gap_h;
 				tab_mem_title.Width = w;
@@ -1889,7 +1894,8 @@ namespace braderel
 				tab_mem_title.BorderStyle = BorderStyle.None;
 				tab_mem_title.BackColor = System.Drawing.Color.Transparent;
 				
-				tab_kumi_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
+				tab_kumi_title.Image = new Bitmap(srcImg);   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
+				srcImg.Dispose();
 				tab_kumi_title.Left = 6 + gap_w;
 				tab_kumi_title.Top = 9 + gap_h;
 				tab_kumi_title.Width = w;
@@ -1917,8 +1923,9 @@ namespace braderel
 				int w, h;
 				int gap_w, gap_h;
 				
-				w = System.Drawing.Image.FromFile(wStr).Size.Width;
-				h = System.Drawing.Image.FromFile(wStr).Size.Height;
+				Image srcImg = System.Drawing.Image.FromFile(wStr);
+				w = srcImg.Size.Width;
+				h = srcImg.Size.Height;
 				if (w > 674) {
 					w = 674;
 				}
@@ -1933,7 +1940,7 @@ namespace braderel
 				if (h != 60) {
 					gap_h = (60 - h) / 2;
 				}
-				tab_mem_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
+				tab_mem_title.Image = new Bitmap(srcImg);   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
 				tab_mem_title.Left = 6 + gap_w;
 				tab_mem_title.Top = 9 + gap_h;
 				tab_mem_title.Width = w;
@@ -1941,7 +1948,8 @@ namespace braderel
 				tab_mem_title.BorderStyle = BorderStyle.None;
 				tab_mem_title.BackColor = System.Drawing.Color.Transparent;
 				
-				tab_kumi_title.Image = new Bitmap(System.Drawing.Image.FromFile(wStr));   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
+				tab_kumi_title.Image = new Bitmap(srcImg);   // mono (libgdiplus) は 24bit 画像を描かないため 32bit の写し
+				srcImg.Dispose();
 				tab_kumi_title.Left = 6 + gap_w;
 				tab_kumi_title.Top = 9 + gap_h;
 				tab_kumi_title.Width = w;

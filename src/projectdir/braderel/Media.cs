@@ -159,14 +159,17 @@ namespace braderel
 
             string fileNameStr = g_form1.kumiSList.Items[si_sListNow].SubItems[1].Text;
 
-            // ファイルが存在しなければリストから削除する
+            // ファイルが存在しなければリストから削除し、詰まった次の曲を再生する
             if (System.IO.File.Exists(fileNameStr) == false)
             {
+                int i_idx = si_sListNow;    // コンボの削除で選択が変わる前の位置
                 // list削除
                 g_form1.kumiSList.Items.Remove(g_form1.kumiSList.Items[si_sListNow]);
-                g_form1.kyoku_combo.Items.Remove(si_sListNow);
+                g_form1.kyoku_combo.Items.RemoveAt(i_idx);
 
                 si_sListMax--;
+                si_sListNow = (i_idx < si_sListMax) ? i_idx : ((si_sListMax > 0) ? 0 : -1);
+                return kumiSoundStart(b_sicho);
             }
 
             if (b_sicho == false)
@@ -356,7 +359,7 @@ namespace braderel
         public static void remove_dougaListAndCombo(int i_idx)
         {
             g_form1.kumiList_dou.Items.Remove( g_form1.kumiList_dou.Items[i_idx] );
-            g_form1.douga_combo.Items.Remove(i_idx);     
+            g_form1.douga_combo.Items.RemoveAt(i_idx);
         }
 
         public static void dougaFormLocationChange(int X, int Y)

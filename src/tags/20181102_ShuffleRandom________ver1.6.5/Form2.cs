@@ -124,10 +124,12 @@ namespace braderel
             string strtmp = kumiList_dou.Items[si_mListNow].SubItems[1].Text;   //動画ファイル
             if (!System.IO.File.Exists(strtmp))
             {
-                kumiList_dou.Items.Remove(kumiList_dou.Items[si_mListNow]);
-                Media.remove_dougaListAndCombo(si_mListNow);         //動画リストも対応させる
+                Media.remove_dougaListAndCombo(si_mListNow);         //動画リストとコンボから削除 (kumiList_dou は Form1 のリスト)
                 si_mListMax--;
                 Media.Si_mListMax = si_mListMax;
+                if (si_mListNow >= si_mListMax) si_mListNow = (si_mListMax > 0) ? 0 : -1;
+                dougaStart(b_sisya);            //詰まった次の動画を再生する
+                return;
             }
 
             this.Text = kumiList_dou.Items[si_mListNow].SubItems[2].Text;
@@ -149,6 +151,7 @@ namespace braderel
             if (!b_sisya)
             {
                 wmpStateTimer.Interval = 2000;   //2sec
+                wmpStateTimer.Tick -= new System.EventHandler(this.timer1_Tick);    // 連続再生で重ねない
                 wmpStateTimer.Tick += new System.EventHandler(this.timer1_Tick);    // WMPの再生状態を監視する
             }
             else

@@ -30,8 +30,9 @@ namespace RemoteTranceObject
         /// <param name="tmpblock"></param> hyoujiNum
         public void DataTrance(int tmpid, string tmptitle,  bool tmptagflg, int tmpblock, int tmptakusu, string[] tmpkumiobjstr)
         {
-            if(OnTranceEvent!=null)
-                OnTranceEvent(new ClassFileInfoEventArg(tmpid, tmptitle, tmptagflg, tmpblock, tmptakusu, tmpkumiobjstr));
+            CallEventHandler handler = OnTranceEvent;   // 一度だけ読む (別スレッドの購読解除で null にならないように)
+            if(handler!=null)
+                handler(new ClassFileInfoEventArg(tmpid, tmptitle, tmptagflg, tmpblock, tmptakusu, tmpkumiobjstr));
         }
         /*******************************************************
          * 追加部分（関数　②クラス内のイベント追加）
