@@ -381,7 +381,7 @@ namespace braderel
 		private void syutujo_page_head_hen_dokuji()
 		{
 			int cnt;
-			string[] strArr = new string[25];
+			string[] strArr = new string[Chusen.kumiObjCnt];
 			
 			cnt = 0;
 			foreach (string vStr in iniFile.p_lavel_origin.Split(','))
@@ -449,7 +449,6 @@ namespace braderel
 		private void ReadMemberFile()
 		{
 			string vSt_text;
-			int nowNo = 0;
 			string wkSt = "";
 			
 			memberArea.Text = "";
@@ -467,7 +466,6 @@ namespace braderel
 						kessekiArea.AppendText(vSt_text.Trim() + "\r\n");
 					}
 				}
-				nowNo++;
 			}
 			rd_file.Close();
 		}
@@ -527,7 +525,7 @@ namespace braderel
 				tab_syutujo_page.BackColor = System.Drawing.Color.LightSkyBlue;
 			}
 			// 2つ以上の画像ファイルがあれば、タイマー起動で交互に表示させる
-			if (1 < int.Parse(gv_syutujoImgList.Items.Count.ToString())) {
+			if (1 < gv_syutujoImgList.Items.Count) {
 				mainImgTimer.Interval = 30000;
 				mainImgTimer.Tick += new EventHandler(chgSytujoTabImg);
 				mainImgTimer.Start();
@@ -567,7 +565,7 @@ namespace braderel
 				tab_kumi_page.BackColor = System.Drawing.Color.LightGreen;
 			}
 			// 2つ以上の画像ファイルがあれば、タイマー起動で交互に表示させる
-			if (1 < int.Parse(gv_kumiImgList.Items.Count.ToString())) {
+			if (1 < gv_kumiImgList.Items.Count) {
 				mainImgTimer.Tick += new EventHandler(chgKumiTabImg);
 				if (mainImgTimer.Enabled == false) {
 					mainImgTimer.Interval = 30000;
@@ -595,7 +593,7 @@ namespace braderel
 			Media.si_sListMax = 0;
 			Media.si_sListNow = -1;
 			
-			aStringArray = System.IO.Directory.GetFiles(iniFile.c_Current + @"\抽選");
+			aStringArray = System.IO.Directory.GetFiles(iniFile.c_Current + Media.c_mediaDir);
 			foreach (string aStr in aStringArray)
 			{
 				vExtensionStr = iniFile.getLastStr(aStr, ".");
@@ -642,7 +640,7 @@ namespace braderel
 			Media.si_mListMax = 0;
 			Media.si_mListNow = -1;
 			
-			aStringArray = System.IO.Directory.GetFiles(iniFile.c_Current + @"\抽選");
+			aStringArray = System.IO.Directory.GetFiles(iniFile.c_Current + Media.c_mediaDir);
 			foreach (string aStr in aStringArray)
 			{
 				vExtensionStr = iniFile.getLastStr(aStr, ".");
@@ -697,14 +695,14 @@ namespace braderel
 		{
 			iniFile.p_roulette = 1;
 			if (iniFile.p_rou_pat == 0) {
-				radio_rou_kaisu.Checked = true;;
+				radio_rou_kaisu.Checked = true;
 				text_rou_kaisu.Enabled = true;
 				text_rou_kaisu.BackColor = System.Drawing.Color.LemonChiffon;
 				radio_rou_byou.Checked = false;
 				text_rou_byou.Enabled = false;
 				text_rou_byou.BackColor = System.Drawing.Color.Silver;
 			} else {
-				radio_rou_kaisu.Checked = false;;
+				radio_rou_kaisu.Checked = false;
 				text_rou_kaisu.Enabled = false;
 				text_rou_kaisu.BackColor = System.Drawing.Color.Silver;
 				radio_rou_byou.Checked = true;
@@ -716,7 +714,7 @@ namespace braderel
 		void radio_roulette_OFF_CheckedChanged(object sender, EventArgs e)
 		{
 			iniFile.p_roulette = 0;
-			radio_rou_kaisu.Checked = false;;
+			radio_rou_kaisu.Checked = false;
 			text_rou_kaisu.Enabled = false;
 			text_rou_kaisu.BackColor = System.Drawing.Color.Silver;
 			radio_rou_byou.Checked = false;
@@ -734,7 +732,7 @@ namespace braderel
 				text_rou_byou.Enabled = false;
 				text_rou_byou.BackColor = System.Drawing.Color.Silver;
 			} else {
-				radio_rou_kaisu.Checked = false;;
+				radio_rou_kaisu.Checked = false;
 			}
 		}
 		void radio_rou_byou_CheckedChanged(object sender, EventArgs e)
@@ -747,7 +745,7 @@ namespace braderel
 				text_rou_byou.Enabled = true;
 				text_rou_byou.BackColor = System.Drawing.Color.LemonChiffon;
 			} else {
-				radio_rou_byou.Checked = false;;
+				radio_rou_byou.Checked = false;
 			}
 		}
 		
@@ -1285,7 +1283,6 @@ namespace braderel
 			// 抽選ON
 			chusenStart();
 			
-			//------------- NEXT
 			chusenEnd();
 		}
 		
@@ -1535,7 +1532,7 @@ namespace braderel
 					Chusen.si_taku3 = Chusen.si_sanka / 3;
 					Chusen.si_amari = Chusen.si_sanka % 3;
 				} else {
-					Chusen.si_taku3 = 25;
+					Chusen.si_taku3 = Chusen.kumiObjCnt;
 					Chusen.si_amari = Chusen.si_sanka - 75;
 				}
 			}
@@ -1651,9 +1648,7 @@ namespace braderel
 			Bitmap bmp;
 
 			vFlameSize = Chusen.si_taku4 + Chusen.si_taku3;
-			var s = c.Size;
-			pixX = s.Width;
-			pixY = 0;
+			pixX = c.Size.Width;
 			pixY = 80;
 			if (1 <= vFlameSize && vFlameSize <= 5) {
 				pixY += kinkuNo;
@@ -1737,7 +1732,7 @@ namespace braderel
 			Image userImg;
 			
 			// 出場者TAB画像が存在するフォルダのファイル数を取得する
-			nn = int.Parse(gv_syutujoImgList.Items.Count.ToString());
+			nn = gv_syutujoImgList.Items.Count;
 			if (nn <= 0) {
 				return;
 			}
@@ -1754,8 +1749,8 @@ namespace braderel
 				gv_syutujoImgList.Items.Remove(gv_syutujoImgList.Items[si_syutujoImgNow]);
 				
 				// 組み合わせTABの画像リストも0ならば、止める
-				if (int.Parse(gv_kumiImgList.Items.Count.ToString()) == 0) {
-					if (int.Parse(gv_syutujoImgList.Items.Count.ToString()) == 0) {
+				if (gv_kumiImgList.Items.Count == 0) {
+					if (gv_syutujoImgList.Items.Count == 0) {
 						mainImgTimer.Stop();
 						gb_imgTimer = false;
 					}
@@ -1775,7 +1770,7 @@ namespace braderel
 			Image userImg;
 			
 			// 組み合わせTAB画像が存在するフォルダのファイル数を取得する
-			nn = int.Parse(gv_kumiImgList.Items.Count.ToString());
+			nn = gv_kumiImgList.Items.Count;
 			if (nn <= 0) {
 				return;
 			}
@@ -1792,8 +1787,8 @@ namespace braderel
 				gv_kumiImgList.Items.Remove(gv_kumiImgList.Items[si_kumiImgNow]);
 				
 				// 出場者TABの画像リストも0ならば、止める
-				if (int.Parse(gv_kumiImgList.Items.Count.ToString()) == 0) {
-					if (int.Parse(gv_syutujoImgList.Items.Count.ToString()) == 0) {
+				if (gv_kumiImgList.Items.Count == 0) {
+					if (gv_syutujoImgList.Items.Count == 0) {
 						mainImgTimer.Stop();
 						gb_imgTimer = false;
 					}
@@ -2090,8 +2085,7 @@ namespace braderel
 		
 		public void Form1_LocationChanged(object sender, EventArgs e)
 		{
-			Point wkP = Location;
-			Media.dougaFormLocationChange(wkP.X, Location.Y);
+			Media.dougaFormLocationChange(Location.X, Location.Y);
 		}
 
 		public void Form1_DougaButtonSousa(Boolean bOpen)
@@ -2208,7 +2202,6 @@ namespace braderel
 			}
 
 			for (int nn = 0; nn < Chusen.kumiObjCnt; nn++) {
-				m_kumiStr[nn] = "";
 				m_kumiStr[nn] = "A" + c_delimStr + Chusen.kumiObj[nn].Columns[0].Text + c_delimStr + 
 					                  Chusen.kumiObj[nn].Items[0].Text + c_delimStr +
 					                  Chusen.kumiObj[nn].Items[1].Text + c_delimStr +

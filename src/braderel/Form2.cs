@@ -13,7 +13,7 @@ namespace braderel
         private const int c_wmp_stop = 0;
         private const int c_wmp_play = 1;
         
-        private static int gi_Ctl = 0;
+        private static int gi_Ctl = c_wmp_stop;
 
         private Form1 g_form1;
 
@@ -32,7 +32,7 @@ namespace braderel
 			// Windows フォーム デザイナ サポートに必要です。
 			//
 			InitializeComponent();
-            g_form1 = (Form1)form;
+            g_form1 = form;
 		}
         private void Form2_Load(object sender, System.EventArgs e)
         {
@@ -44,14 +44,14 @@ namespace braderel
 
         private void timer1_Tick(object sender, System.EventArgs e)
         {
-            if (gi_Ctl == 0)
+            if (gi_Ctl == c_wmp_stop)
             {
                 this.wmpStateTimer.Stop();
                 return;
             }
             if (this.axWMP.status == "停止")
             {
-                gi_Ctl = 0;
+                gi_Ctl = c_wmp_stop;
                 this.wmpStateTimer.Stop();
             }
         }
@@ -89,7 +89,7 @@ namespace braderel
         //停止
         public void req_dougaStop()
         {
-            gi_Ctl = 0;
+            gi_Ctl = c_wmp_stop;
             this.axWMP.Ctlcontrols.stop();
             this.axWMP.URL = null;     //再生ファイルを終了
             wmpStateTimer.Stop();       //再生状態の監視を停止
@@ -146,7 +146,7 @@ namespace braderel
             this.axWMP.Ctlcontrols.stop();
             this.axWMP.URL = strtmp;    //再生ファイル
             this.axWMP.Ctlcontrols.play();
-            gi_Ctl = 1;
+            gi_Ctl = c_wmp_play;
 
             if (!b_sisya)
             {
@@ -165,7 +165,7 @@ namespace braderel
 
         private void timer1_Tick_sisya(object sender, System.EventArgs e)
         {
-            if (gi_Ctl == 0)
+            if (gi_Ctl == c_wmp_stop)
             {
                 this.wmpStateTimer.Stop();
                 return;
@@ -173,7 +173,7 @@ namespace braderel
             // 再生が終わったらcontrol変数を0にして終了する
             if (this.axWMP.status == "停止")
             {
-                gi_Ctl = 0;
+                gi_Ctl = c_wmp_stop;
                 this.wmpStateTimer.Stop();
                 req_formClose();
             }

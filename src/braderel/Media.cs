@@ -20,11 +20,11 @@ namespace braderel
 
         public const string c_mediaDir = "\\抽選";     //抽選関連の取得場所Dir
 
-        public static Form2 g_form2 = null;            // 動画見本 (formImgMovie) インスタンス
+        public static Form2 g_form2 = null;            // 動画見本 (Form2) インスタンス
         public static Form1 g_form1;                   // メイン (Form1) インスタンス
         public static mediaSts si_mediaSts = mediaSts.stop;
         public static System.Windows.Forms.Timer mediaTimer;
-        public static bool gb_form2_sisya = false;     // dougaForm 起動直後の再生を「せずに一停止」   
+        public static bool gb_form2_sisya = false;     // Form2 起動直後の再生を「せずに一停止」   
         public static int si_sListMax;  // ｼｬｯﾌﾙ曲数
         public static int si_sListNow;  // ｼｬｯﾌﾙ曲数 現在
         public static int si_mListMax;  // 映像曲数
@@ -328,7 +328,7 @@ namespace braderel
             if(gb_form2_sisya)
             {
                 g_form1.button4.Enabled   = true;
-                g_form1.button4.BackColor = System.Drawing.Color.Fuchsia;;
+                g_form1.button4.BackColor = System.Drawing.Color.Fuchsia;
                 g_form1.button10.Text= "抽選中止";
                 gb_form2_sisya = false;
             }

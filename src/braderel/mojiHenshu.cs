@@ -19,8 +19,7 @@ namespace braderel
             //指定したフォントのサイズから順次サイズを落とし、枠いっぱいの最大範囲とする
             foreach (float cfSize in c_fSize)
             {
-                float fSize = (float)cfSize;
-                newFont = new System.Drawing.Font(c_FontName, fSize, style);
+                newFont = new System.Drawing.Font(c_FontName, cfSize, style);
 
                 fitSizeWidth = getWidthSize(str, newFont);
                 if (fitSizeWidth <= width - 14)  //-14num 左右7pxずつ 計14pxあける
@@ -62,8 +61,7 @@ namespace braderel
             //指定したフォントのサイズから順次サイズを落とし、枠に収まる最大範囲とする
             foreach (float cfSize in c_fSize)
             {
-                float fSize = (float)cfSize;
-                retFont = fSize;
+                retFont = cfSize;
                 System.Drawing.Font newFont = new System.Drawing.Font(c_FontName, retFont, style);
                 fitSizeWidth = getWidthSize(str, newFont);
                 newFont.Dispose();
