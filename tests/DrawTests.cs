@@ -5,7 +5,7 @@ using Xunit;
 
 namespace braderel.Tests
 {
-    /// <summary>J2, J3: members, table counts per mode, and the draw without roulette.</summary>
+    /// <summary>Members, table counts per mode, and the draw without roulette.</summary>
     [Collection("app")]
     public class DrawTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace braderel.Tests
 {
-    /// <summary>J13: the settings file; J14: the member file; J15: the result folder.</summary>
+    /// <summary>The settings file; the member file; the result folder.</summary>
     [Collection("app")]
     public class FileTests
     {

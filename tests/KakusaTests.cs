@@ -8,7 +8,7 @@ using Xunit;
 
 namespace braderel.Tests
 {
-    /// <summary>J16: the link with 胸囲の格差 (its stand-in in stubs/) over IPC, and 起動.</summary>
+    /// <summary>The link with 胸囲の格差 (its stand-in in stubs/) over IPC, and 起動.</summary>
     [Collection("app")]
     public class KakusaTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace braderel.Tests
 {
-    /// <summary>J5-J8: music and video during a 秒 roulette, and their previews (1-second media in 抽選).</summary>
+    /// <summary>Music and video during a 秒 roulette, and their previews (1-second media in 抽選).</summary>
     [Collection("app")]
     public class MediaTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace braderel.Tests
 {
-    /// <summary>J4: the roulette draw, its ends, and the result it saves; J9: the camera button.</summary>
+    /// <summary>The roulette draw, its ends, and the result it saves; the camera button.</summary>
     [Collection("app")]
     public class RouletteTests
     {

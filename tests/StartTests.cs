@@ -6,7 +6,7 @@ using Xunit;
 
 namespace braderel.Tests
 {
-    /// <summary>J1: the README's start command opens the main window titled with the version.</summary>
+    /// <summary>The README's start command opens the main window titled with the version.</summary>
     public class StartCommandTests
     {
         [Fact]
@@ -44,7 +44,7 @@ namespace braderel.Tests
         }
     }
 
-    /// <summary>J1: what the main window shows once started.</summary>
+    /// <summary>What the main window shows once started.</summary>
     [Collection("app")]
     public class StartTests
     {

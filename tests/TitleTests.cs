@@ -7,7 +7,7 @@ using Xunit;
 
 namespace braderel.Tests
 {
-    /// <summary>J10: table labels; J11: the title; J12: the tab backgrounds.</summary>
+    /// <summary>Table labels; the title; the tab backgrounds.</summary>
     [Collection("app")]
     public class TitleTests
     {
