@@ -153,12 +153,18 @@ namespace braderel.Tests
             app.Members(10, 0);
             app.Roulette(false);
             app.Click("button4");
+            app.Do(() => app.form.mainpaneltab.SelectTab(0));   // pressed from another tab
             var ar = app.Press("kumiawase_ss");
             Form viewer = app.Dialog("抽選結果");
             string img = Directory.GetFiles(d, "おっぱい_*.jpg").Single();
             Assert.Contains(Path.GetFileName(img), app.Says(viewer));
             using (var saved = new System.Drawing.Bitmap(img))
+            {
+                // the tables as they stand: the dark label text in the header strip of table 1
+                System.Drawing.Point at = app.Get(() => app.Ctl<ListView>("listView1").Location);
+                Assert.True(App.Count(saved, new System.Drawing.Rectangle(at.X + 2, at.Y + 2, 100, 12), c => c.R + c.G + c.B < 250) > 5, "no label over table 1 in the saved image");
                 App.Until(() => Shows(app.Shot(app.Get(() => viewer.Controls.OfType<PictureBox>().First())), saved), 10, "the viewer showing the saved image");
+            }
             app.Do(() => viewer.Close());
             app.Done(ar);
         }

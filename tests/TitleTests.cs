@@ -24,6 +24,7 @@ namespace braderel.Tests
         {
             app.Members(10, 0);
             app.Do(() => app.form.mainpaneltab.SelectTab(1));   // the tables seen once before the change
+            app.Members(10, 2);   // 4人卓のみ: table 3 hidden over the next tab changes
             app.Do(() => app.Ctl<RadioButton>("radio_renban_ON").Checked = true);
             app.Do(() => app.Ctl<TextBox>("text_ren_st").Text = "5");
             app.Type("text_ren_nm", "番");
@@ -31,8 +32,10 @@ namespace braderel.Tests
             Assert.Equal(new[] { "5 番", "6 番" }, Headers(2));
             // drawn on screen: the label's dark text in the header strip of table 1
             app.Do(() => app.form.mainpaneltab.SelectTab(1));
-            App.Until(() => { using (Bitmap b = app.Shot(app.Get(() => app.Ctl<ListView>("listView1")))) return App.Count(b, new Rectangle(2, 2, 100, 12), c => c.R + c.G + c.B < 250) > 5; },
-                      5, "the label drawn over table 1");
+            Func<int, bool> drawn = t => { using (Bitmap b = app.Shot(app.Get(() => app.Ctl<ListView>("listView" + t)))) return App.Count(b, new Rectangle(2, 2, 100, 12), c => c.R + c.G + c.B < 250) > 5; };
+            App.Until(() => drawn(1), 5, "the label drawn over table 1");
+            app.Members(10, 1);   // 3人卓のみ: table 3 added while the tables are shown
+            App.Until(() => drawn(3), 5, "the label drawn over table 3");
             Assert.Equal("29 番", Headers(25)[24]);
 
             app.Type("text_dokuji", "東,南,西");

@@ -1629,6 +1629,7 @@ namespace braderel
 			setVisible(listView23, 23);
 			setVisible(listView24, 24);
 			setVisible(listView25, 25);
+			mainpaneltab_SelectedIndexChanged(null, null);   // mono: 表示した卓の見出しを描かせる
 		}
 		
 		private void setVisible(ListView lv, int i_No)
@@ -1668,6 +1669,7 @@ namespace braderel
 				if (Type.GetType("Mono.Runtime") == null) {
 					c.DrawToBitmap(bmp, new Rectangle(0, 0, pixX, pixY));
 				} else { // mono の DrawToBitmap は子コントロール (卓) を描かないため、表示中の画面から写す
+					Application.DoEvents();   // 選んだばかりのタブの卓を描き終えてから
 					using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, bmp.Size);
 				}
 
